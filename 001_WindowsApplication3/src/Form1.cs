@@ -1,0 +1,34 @@
+using ClassLibrary1;
+
+using System;
+using System.Reflection;
+using System.Windows.Forms;
+namespace WindowsApplication3
+{
+    public partial class Form1 : Form
+    {
+        public Form1()
+        {
+            InitializeComponent();
+            
+            // Adds a second handler for the same event, next to the one attached in Main.
+            AppDomain.CurrentDomain.AssemblyResolve += (CurrentDomain_AssemblyResolve);
+
+            ClassLibrary1.Person p = new ClassLibrary1.Person();
+            System.Console.WriteLine(p.Name);
+        }
+
+        /// <summary>
+        /// Loads ClassLibrary1 from the manifest resource named "ClassLibrary1", reading it into
+        /// memory first.
+        /// </summary>
+        Assembly CurrentDomain_AssemblyResolve(System.Object sender, ResolveEventArgs args)
+        {
+            System.IO.Stream stream = Assembly.GetExecutingAssembly().GetManifestResourceStream("ClassLibrary1");
+            int sizeInByte = (int)stream.Length;
+            byte[] data = new byte[sizeInByte];
+            stream.Read(data, 0, sizeInByte);
+            return Assembly.Load(data);
+        }
+    }
+}
