@@ -1,5 +1,8 @@
+using System;
 using System.Diagnostics;
 using System.IO;
+using System.Reflection;
+using System.Runtime.Serialization;
 using Xunit;
 
 namespace WindowsApplication3.Tests
@@ -19,6 +22,16 @@ namespace WindowsApplication3.Tests
                 Assert.False(process.WaitForExit(2000));
                 process.Kill();
             }
+        }
+
+        [Fact]
+        public void Form1HandlerLoadsClassLibrary1FromTheResource()
+        {
+            object form = FormatterServices.GetUninitializedObject(typeof(Form1));
+            MethodInfo handler = typeof(Form1).GetMethod("CurrentDomain_AssemblyResolve", BindingFlags.Instance | BindingFlags.NonPublic);
+            var assembly = (Assembly)handler.Invoke(form, new object[] { null, new ResolveEventArgs("ClassLibrary1") });
+            Assert.Equal("ClassLibrary1", assembly.GetName().Name);
+            Assert.NotNull(assembly.GetType("ClassLibrary1.Person"));
         }
     }
 }

@@ -19,12 +19,12 @@ namespace WindowsApplication3
         }
 
         /// <summary>
-        /// Loads ClassLibrary1 from the manifest resource named "ClassLibrary1", reading it into
-        /// memory first.
+        /// Loads ClassLibrary1 from the manifest resource named "WindowsApplication3.res.ClassLibrary1.dll",
+        /// reading it into memory first.
         /// </summary>
         Assembly CurrentDomain_AssemblyResolve(System.Object sender, ResolveEventArgs args)
         {
-            System.IO.Stream stream = Assembly.GetExecutingAssembly().GetManifestResourceStream("ClassLibrary1");
+            System.IO.Stream stream = Assembly.GetExecutingAssembly().GetManifestResourceStream("WindowsApplication3.res.ClassLibrary1.dll");
             int sizeInByte = (int)stream.Length;
             byte[] data = new byte[sizeInByte];
             stream.Read(data, 0, sizeInByte);
