@@ -17,21 +17,26 @@ namespace WindowsApplication3.Tests
             var start = new ProcessStartInfo("mono", "\"" + exe + "\"") { UseShellExecute = false, RedirectStandardOutput = true };
             using (Process process = Process.Start(start))
             {
-                Assert.Equal("WindowsApplication3.res.ClassLibrary1.dll", process.StandardOutput.ReadLine());
-                Assert.Equal("", process.StandardOutput.ReadLine());
+                string line;
+                while ((line = process.StandardOutput.ReadLine()) != "")
+                    Assert.Equal("WindowsApplication3.res.ClassLibrary1.dll", line);
                 Assert.False(process.WaitForExit(2000));
                 process.Kill();
             }
         }
 
         [Fact]
-        public void Form1HandlerLoadsClassLibrary1FromTheResource()
+        public void HandlersLoadClassLibrary1FromTheResourceAndNoOtherAssembly()
         {
             object form = FormatterServices.GetUninitializedObject(typeof(Form1));
-            MethodInfo handler = typeof(Form1).GetMethod("CurrentDomain_AssemblyResolve", BindingFlags.Instance | BindingFlags.NonPublic);
-            var assembly = (Assembly)handler.Invoke(form, new object[] { null, new ResolveEventArgs("ClassLibrary1") });
-            Assert.Equal("ClassLibrary1", assembly.GetName().Name);
-            Assert.NotNull(assembly.GetType("ClassLibrary1.Person"));
+            foreach (Type type in new[] { typeof(Form1), typeof(Form1).Assembly.GetType("WindowsApplication3.Program") })
+            {
+                MethodInfo handler = type.GetMethod("CurrentDomain_AssemblyResolve", BindingFlags.Static | BindingFlags.Instance | BindingFlags.NonPublic);
+                var assembly = (Assembly)handler.Invoke(form, new object[] { null, new ResolveEventArgs("ClassLibrary1, Version=1.0.0.0") });
+                Assert.Equal("ClassLibrary1", assembly.GetName().Name);
+                Assert.NotNull(assembly.GetType("ClassLibrary1.Person"));
+                Assert.Null(handler.Invoke(form, new object[] { null, new ResolveEventArgs("WindowsApplication3.resources, Culture=de") }));
+            }
         }
     }
 }

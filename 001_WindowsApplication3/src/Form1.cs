@@ -20,15 +20,18 @@ namespace WindowsApplication3
 
         /// <summary>
         /// Loads ClassLibrary1 from the manifest resource named "WindowsApplication3.res.ClassLibrary1.dll",
-        /// reading it into memory first.
+        /// reading it into memory first; other lookups are left to the runtime.
         /// </summary>
         Assembly CurrentDomain_AssemblyResolve(System.Object sender, ResolveEventArgs args)
         {
-            System.IO.Stream stream = Assembly.GetExecutingAssembly().GetManifestResourceStream("WindowsApplication3.res.ClassLibrary1.dll");
-            int sizeInByte = (int)stream.Length;
-            byte[] data = new byte[sizeInByte];
-            stream.Read(data, 0, sizeInByte);
-            return Assembly.Load(data);
+            if (new AssemblyName(args.Name).Name != "ClassLibrary1") return null;
+            using (System.IO.Stream stream = Assembly.GetExecutingAssembly().GetManifestResourceStream("WindowsApplication3.res.ClassLibrary1.dll"))
+            {
+                int sizeInByte = (int)stream.Length;
+                byte[] data = new byte[sizeInByte];
+                stream.Read(data, 0, sizeInByte);
+                return Assembly.Load(data);
+            }
         }
     }
 }

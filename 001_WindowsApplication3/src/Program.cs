@@ -22,8 +22,8 @@ namespace WindowsApplication3
 
 
         /// <summary>
-        /// Answers every failed lookup with the embedded ClassLibrary1, after printing all embedded
-        /// resource names to the console.
+        /// Prints all embedded resource names to the console and answers a failed lookup of
+        /// ClassLibrary1 with the embedded copy; other lookups are left to the runtime.
         /// </summary>
         static Assembly CurrentDomain_AssemblyResolve(System.Object sender, ResolveEventArgs args)
         {
@@ -32,12 +32,15 @@ namespace WindowsApplication3
                 System.Console.WriteLine(item);
             }
 
-            System.IO.Stream stream = Assembly.GetExecutingAssembly().GetManifestResourceStream("WindowsApplication3.res.ClassLibrary1.dll");
-            // The whole resource is copied into one array, so its length must fit in an int.
-            int sizeInByte = (int)stream.Length;
-            byte[] data = new byte[sizeInByte];
-            stream.Read(data, 0, sizeInByte);
-            return Assembly.Load(data);
+            if (new AssemblyName(args.Name).Name != "ClassLibrary1") return null;
+            using (System.IO.Stream stream = Assembly.GetExecutingAssembly().GetManifestResourceStream("WindowsApplication3.res.ClassLibrary1.dll"))
+            {
+                // The whole resource is copied into one array, so its length must fit in an int.
+                int sizeInByte = (int)stream.Length;
+                byte[] data = new byte[sizeInByte];
+                stream.Read(data, 0, sizeInByte);
+                return Assembly.Load(data);
+            }
         }
     }
 }
