@@ -12,9 +12,9 @@ namespace WindowsApplication3
             InitializeComponent();
             
             // Adds a second handler for the same event, next to the one attached in Main.
-            AppDomain.CurrentDomain.AssemblyResolve += (CurrentDomain_AssemblyResolve);
+            AppDomain.CurrentDomain.AssemblyResolve += CurrentDomain_AssemblyResolve;
 
-            ClassLibrary1.Person p = new ClassLibrary1.Person();
+            Person p = new Person();
             System.Console.WriteLine(p.Name);
         }
 
@@ -22,7 +22,7 @@ namespace WindowsApplication3
         /// Loads ClassLibrary1 from the manifest resource named "WindowsApplication3.res.ClassLibrary1.dll",
         /// reading it into memory first; other lookups are left to the runtime.
         /// </summary>
-        Assembly CurrentDomain_AssemblyResolve(System.Object sender, ResolveEventArgs args)
+        Assembly CurrentDomain_AssemblyResolve(object sender, ResolveEventArgs args)
         {
             if (new AssemblyName(args.Name).Name != "ClassLibrary1") return null;
             using (System.IO.Stream stream = Assembly.GetExecutingAssembly().GetManifestResourceStream("WindowsApplication3.res.ClassLibrary1.dll"))

@@ -14,7 +14,7 @@ namespace WindowsApplication3
         {
             // Attached before Form1 is created, because Form1 uses ClassLibrary1 types and the
             // runtime raises this event when it cannot find that library.
-            AppDomain.CurrentDomain.AssemblyResolve += (CurrentDomain_AssemblyResolve);
+            AppDomain.CurrentDomain.AssemblyResolve += CurrentDomain_AssemblyResolve;
             Application.EnableVisualStyles();
             Application.SetCompatibleTextRenderingDefault(false);
             Application.Run(new Form1());
@@ -25,7 +25,7 @@ namespace WindowsApplication3
         /// Prints all embedded resource names to the console and answers a failed lookup of
         /// ClassLibrary1 with the embedded copy; other lookups are left to the runtime.
         /// </summary>
-        static Assembly CurrentDomain_AssemblyResolve(System.Object sender, ResolveEventArgs args)
+        static Assembly CurrentDomain_AssemblyResolve(object sender, ResolveEventArgs args)
         {
             foreach (var item in Assembly.GetExecutingAssembly().GetManifestResourceNames())
             {
